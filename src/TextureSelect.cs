@@ -150,13 +150,13 @@ public class TextureSelect : BaseBehavior
         if (currentValue < min)
         {
             int minDiff = Math.Abs(currentValue) - Math.Abs(min);
-            minDiff %= range;
+            minDiff = ((minDiff - 1) % range) + 1;
             currentValue = (max + 1) - minDiff;
         }
         else if (currentValue > max)
         {
             int maxDiff = Math.Abs(Math.Abs(currentValue) - Math.Abs(max));
-            maxDiff %= range;
+            maxDiff = ((maxDiff - 1) % range) + 1;
             currentValue = (min - 1) + maxDiff;
         }
 

@@ -79,6 +79,11 @@ public class SkinScreenTests
     textureSelect.NextTexture();
     Assert.Same(green.Texture2D, _material.mainTexture);
     Assert.Equal((1, 2), (_lockedSelections, _unlockedSelections));
+
+    TextureSelect single = Screen(_material, red);
+    single.NextTexture();
+    single.PreviousTexture();
+    Assert.Same(red.Texture2D, _material.mainTexture);
   }
 
   [Fact]
