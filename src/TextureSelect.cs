@@ -41,10 +41,11 @@ public class TextureSelect : BaseBehavior
             SingletonBaseBehavior<AdvertManager>.Instance.OnAdFailed -= HandleOnOnAdFailed;
         }
 
-        // Leaving while on a locked skin puts back the texture shown on entry and leaves the saved
+        // Leaving while on a locked skin goes back to the skin shown on entry and leaves the saved
         // index unchanged.
         if (_skins[_index].Locked)
         {
+            _index = _initialIndex;
             _materialToChange.mainTexture = _skins[_initialIndex].Texture2D;
             return;
         }

@@ -126,8 +126,9 @@ public class SkinScreenTests
   public void LeavingSavesOnlyAnUnlockedSkin()
   {
     SkinData red = Skin("red", false);
+    SkinData green = Skin("green", true);
     SkinData gold = Skin("gold", false);
-    TextureSelect textureSelect = Screen(_material, red, Skin("green", true), gold);
+    TextureSelect textureSelect = Screen(_material, red, green, gold);
 
     textureSelect.NextTexture();
     textureSelect.gameObject.SetActive(false);
@@ -135,6 +136,8 @@ public class SkinScreenTests
     Assert.False(PlayerPrefs.HasKey("skin-index"));
 
     textureSelect.gameObject.SetActive(true);
+    textureSelect.NextTexture();
+    Assert.Same(green.Texture2D, _material.mainTexture);
     textureSelect.NextTexture();
     textureSelect.gameObject.SetActive(false);
     Assert.Same(gold.Texture2D, _material.mainTexture);
