@@ -44,7 +44,7 @@ screen.SetActive(true);
 badge.SetActive(true);
 Console.WriteLine("lock badge maskable: " + badgeGraphic.maskable);
 
-AdvertManager advertManager = SingletonBaseBehavior<AdvertManager>.Instance;
+AdvertManager advertManager = AdvertManager.Instance;
 advertManager.OnAdShown += (sender, message) => Console.WriteLine(message.WasAdSkipped ? "ad skipped" : "ad shown");
 advertManager.OnAdFailed += (sender, message) => Console.WriteLine("ad failed: " + message.AdvertErrorType);
 

@@ -28,17 +28,17 @@ public class TextureSelect : BaseBehavior
 
     private void OnEnable()
     {
-        SingletonBaseBehavior<AdvertManager>.Instance.OnAdShown += HandleOnOnAdShown;
-        SingletonBaseBehavior<AdvertManager>.Instance.OnAdFailed += HandleOnOnAdFailed;
+        AdvertManager.Instance.OnAdShown += HandleOnOnAdShown;
+        AdvertManager.Instance.OnAdFailed += HandleOnOnAdFailed;
     }
 
     private void OnDisable()
     {
         // The manager may already be disposed at this point, for example while shutting down.
-        if (SingletonBaseBehavior<AdvertManager>.Instance != null)
+        if (AdvertManager.Instance != null)
         {
-            SingletonBaseBehavior<AdvertManager>.Instance.OnAdShown -= HandleOnOnAdShown;
-            SingletonBaseBehavior<AdvertManager>.Instance.OnAdFailed -= HandleOnOnAdFailed;
+            AdvertManager.Instance.OnAdShown -= HandleOnOnAdShown;
+            AdvertManager.Instance.OnAdFailed -= HandleOnOnAdFailed;
         }
 
         // Leaving while on a locked skin goes back to the skin shown on entry and leaves the saved
@@ -68,7 +68,7 @@ public class TextureSelect : BaseBehavior
         // Wraps around. With 4 skins, index 3 + 1 = 4 becomes 0.
         _index = GetCount(++_index, 0, _skins.Length - 1);
 
-        if (SingletonBaseBehavior<AdvertManager>.Instance.IsUnityAdSupported)
+        if (AdvertManager.Instance.IsUnityAdSupported)
         {
             if (_skins[_index].Locked)
             {
@@ -94,7 +94,7 @@ public class TextureSelect : BaseBehavior
         // With 4 skins, 0 - 1 = -1 becomes 3.
         _index = GetCount(--_index, 0, _skins.Length - 1);
 
-        if (SingletonBaseBehavior<AdvertManager>.Instance.IsUnityAdSupported)
+        if (AdvertManager.Instance.IsUnityAdSupported)
         {
             if (_skins[_index].Locked)
             {
@@ -116,7 +116,7 @@ public class TextureSelect : BaseBehavior
 
     public void UnlockTexture()
     {
-        SingletonBaseBehavior<AdvertManager>.Instance.ShowUnityAdvertisement(this, "rewardedVideoZone");
+        AdvertManager.Instance.ShowUnityAdvertisement(this, "rewardedVideoZone");
     }
 
     private void HandleOnOnAdShown(object sender, AdSuccessMessage adSuccessMessage)

@@ -162,7 +162,7 @@ public class SkinScreenTests
     TextureSelect sender = Screen(_material, Skin("red", false));
     List<(object, AdvertErrorType)> failures = new List<(object, AdvertErrorType)>();
     System.EventHandler<AdErroMessage> onAdFailed = (s, message) => failures.Add((s, message.AdvertErrorType));
-    AdvertManager advertManager = SingletonBaseBehavior<AdvertManager>.Instance;
+    AdvertManager advertManager = AdvertManager.Instance;
     advertManager.OnAdFailed += onAdFailed;
 
     Application.internetReachability = NetworkReachability.NotReachable;
