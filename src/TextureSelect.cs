@@ -66,7 +66,7 @@ public class TextureSelect : BaseBehavior
     public void NextTexture()
     {
         // Wraps around. With 4 skins, index 3 + 1 = 4 becomes 0.
-        _index = GetCount(++_index, 0, _skins.Length - 1);
+        _index = Wrap(++_index, 0, _skins.Length - 1);
 
         if (AdvertManager.Instance.IsUnityAdSupported)
         {
@@ -92,7 +92,7 @@ public class TextureSelect : BaseBehavior
     public void PreviousTexture()
     {
         // With 4 skins, 0 - 1 = -1 becomes 3.
-        _index = GetCount(--_index, 0, _skins.Length - 1);
+        _index = Wrap(--_index, 0, _skins.Length - 1);
 
         if (AdvertManager.Instance.IsUnityAdSupported)
         {
@@ -144,7 +144,7 @@ public class TextureSelect : BaseBehavior
     /// Wraps currentValue into min..max. With min 0 and max 3, -1 gives 4 - 1 = 3, and 5 gives |5 -
     /// 3| = 2, so -1 + 2 = 1.
     /// </summary>
-    private static int GetCount(int currentValue, int min, int max)
+    private static int Wrap(int currentValue, int min, int max)
     {
         int range = (max - min) + 1;
 
